@@ -111,7 +111,6 @@ namespace Amlib.VDXILLEmail
             catch (Exception ex)
             {
                 Logger.WriteErrorLog(errorPath, ex);
-                emailIndexes.Clear();
             }
 
             EmailsToProcess = emailIndexes.Count;
