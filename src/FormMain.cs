@@ -77,10 +77,8 @@ namespace AmlibVDXILLEmail
                         // it is non-null, so FormClosed will still call SaveCache on it.
                         vdxEmailtoILL = new VDXEmailToILL(config, prefix, userName, errorPath);
 
-                        // supervisorVersion is nullable and .Value is read without a check. If the
-                        // parameter is missing, this throws, and the outer catch logs the
-                        // exception and shows its message.
-                        if (supervisorVersion.Value >= MIN_AMLIB_VERSION)
+                        // A missing parameter (null) fails the check and shows the version message.
+                        if (supervisorVersion >= MIN_AMLIB_VERSION)
                         {
                             if (vdxEmailtoILL.LoadEmailSettings(locationCode))
                             {
@@ -184,10 +182,7 @@ namespace AmlibVDXILLEmail
             catch (Exception ex)
             {
                 Logger.WriteErrorLog(errorPath, ex);
-                // This shows vdxEmailtoILL.Error, not ex.Message, so an exception raised before
-                // ProcessEmails sets any error text can show an empty message box. The exception
-                // itself still goes to the log.
-                MessageBox.Show(vdxEmailtoILL.Error, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
